@@ -10,7 +10,7 @@ namespace Microsoft.SmallBasic.Library
     {
         private readonly string _text;
 
-        public Primitive(string text)
+        private Primitive(string text)
         {
             _text = text;
         }
